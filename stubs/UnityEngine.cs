@@ -84,11 +84,7 @@ namespace UnityEngine {
 	// Any Java object that a call reaches stands for what its name says; getRotation answers the
 	// device's rotation and a field read its orientation, the only values that are asked for.
 	public class AndroidJavaObject : IDisposable {
-		protected string javaName;
-
-		public AndroidJavaObject(string javaName) {
-			this.javaName = javaName;
-		}
+		public AndroidJavaObject(string javaName) { }
 
 		public T GetStatic<T>(string fieldName) {
 			return (T)(object)new AndroidJavaObject(fieldName);
