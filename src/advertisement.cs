@@ -84,7 +84,9 @@ using System.Collections;
 		        }
 			}
 
-        	int rotation = mWindowManager.Call<AndroidJavaObject>("getDefaultDisplay").Call<int>("getRotation");
+        	int rotation;
+        	using (AndroidJavaObject display = mWindowManager.Call<AndroidJavaObject>("getDefaultDisplay"))
+        		rotation = display.Call<int>("getRotation");
         	int orientation = mConfig.Get<int>("orientation");
 
         	// A current rotation that disagrees with the current orientation, such as rotation 90
