@@ -6,7 +6,7 @@ public class GameData : MonoBehaviour {
 	public static bool isGameOver = false;
 	public static bool isWin = false;
 	
-	public static bool isDebugVersioin = false;
+	public static bool isDebugVersion = false;
 	
 	// Audio
 	public static bool isOnSound = true;
@@ -21,14 +21,14 @@ public class GameData : MonoBehaviour {
 	
 	// Gold
 	public static int winGold = 20;
-	public static int winGilver = 10;
+	public static int winSilver = 10;
 	public static int winCopper = 5;
 	
 	// Level
 	public static int currentLevel = 1;
 	public static int totalLevel = 20;
 	
-	public static bool isEnglisgVersion = false;
+	public static bool isEnglishVersion = false;
 
 	// Ads
 	public static int showadsa = 3;
