@@ -59,15 +59,15 @@ using System.Collections;
 			// Runs every frame, so each frame under these conditions starts another eight-second
 			// removal.
 			if(loadtype==0&&GetDeviceDefaultOrientation()==0)
-				StartCoroutine(MyLoadLevel(8.0f));
+				StartCoroutine(WaitAndDestroyBannerAd(8.0f));
 		}
-		IEnumerator loadsecad(float delay) {
+		IEnumerator WaitAndLoadSecondAd(float delay) {
 			yield return new WaitForSeconds(delay);
 			AdmobAd.Instance().Init("ca-app-pub-0000000000000000/0000000002");
 			AdmobAd.Instance().LoadInterstitialAd();
 		}
 		
-		 IEnumerator MyLoadLevel (float delay) {
+		 IEnumerator WaitAndDestroyBannerAd (float delay) {
 		    yield return new WaitForSeconds(delay);
 		    AdmobAd.Instance().DestroyBannerAd();
 		}
