@@ -66,7 +66,7 @@ public class GameData : MonoBehaviour {
 	/// </summary>
 	public static IEnumerator WaitAndLoadLevel(float waitTime) {
 		yield return new WaitForSeconds(waitTime);
-		if(currentLevel > 20){
+		if(currentLevel > totalLevel){
 			Application.LoadLevel("Chooselevel");
 		}else{
 			// From 3, the first call reaches 4 and shows the loading scene; after the reset it

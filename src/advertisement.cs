@@ -32,7 +32,7 @@ using System.Collections;
 			{
 				// Natural-landscape devices get a smart banner and natural-portrait ones a
 				// standard banner.
-				if(GetDeviceDefaultOrientation()>0)
+				if(GetDeviceDefaultOrientation()>PORTRAIT)
 					AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SMART_BANNER,AdmobAd.AdLayout.LOWER_LEFT,false);
 				else
 					AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.BANNER,AdmobAd.AdLayout.LOWER_LEFT,false);
@@ -58,7 +58,7 @@ using System.Collections;
 		{
 			// Runs every frame, so each frame under these conditions starts another eight-second
 			// removal.
-			if(loadtype==0&&GetDeviceDefaultOrientation()==0)
+			if(loadtype==0&&GetDeviceDefaultOrientation()==PORTRAIT)
 				StartCoroutine(WaitAndDestroyBannerAd(8.0f));
 		}
 		IEnumerator WaitAndLoadSecondAd(float delay) {
@@ -98,7 +98,7 @@ using System.Collections;
             	(rotation == ROTATION_270 && orientation == ORIENTATION_PORTRAIT))
         	    return LANDSCAPE;
 	        // Everything else returns PORTRAIT (0), including an undefined orientation, so callers
-	        // test for greater than zero to mean landscape.
+	        // test for greater than PORTRAIT to mean landscape.
 	        return PORTRAIT;
         }
     }
